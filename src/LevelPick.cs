@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class LevelPick : MonoBehaviour {
+	public static int lvmiss;
+}
