@@ -88,6 +88,7 @@ namespace UnityEngine {
 			Application.next = -1;
 			GameObject.all.Clear ();
 			routines.Clear ();
+			started.Clear ();
 			build (Application.loadedLevel);
 			Frame (dt, KeyCode.None, build);
 		}
