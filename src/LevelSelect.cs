@@ -17,7 +17,7 @@ public class levelselect : MonoBehaviour {
 			lv.SetActive (false);
 		}
 	}
-	IEnumerator switchscens()
+	IEnumerator switchpanels()
 	{
 		// WaitForSeconds uses scaled time, so the delayed panel swap waits while the time scale is
 		// 0.
@@ -27,6 +27,6 @@ public class levelselect : MonoBehaviour {
 	}
 	public void btnback()
 	{
-		StartCoroutine (switchscens ());
+		StartCoroutine (switchpanels ());
 	}
 }
